@@ -377,6 +377,7 @@ public partial class MainGameScript : MonoBehaviour
         // picture, and 1 restores it.
         if(camFlipUp && ghostUp && !camFlipReady) {
             camFlipReady = true;
+            camFlipTimer = 0;
             detectorLevel = 2;
             BackPlane.GetComponent<Renderer>().material.SetTextureScale("_MainTex", new Vector2(-1, 1));
         } 
