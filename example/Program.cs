@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
-using UnityEngine.UI;
 
 const float FrameTime = 1f / 60;
 int frames = 0, adsShown = 0;
@@ -62,15 +61,12 @@ void Report ()
 	var text = $"{frames / 60,4}s {Player.sceneName}";
 	var game = GameObject.Find ("MainGame")?.GetComponent<MainGameScript> ();
 	if (game != null) {
-		var bars = Enumerable.Range (1, 25).Select (i => GameObject.Find ("Bar" + i).GetComponent<Image> ().sprite);
-		text += " " + string.Concat (bars.Select (s => s == null || s == game.ClearSprite ? '.' : s.name[0]));
+		text += " " + Scenes.Meter (game);
 		var view = game.MySceneCamera.transform;
 		text += $" pitch {view.eulerAngles.x:0} yaw {view.eulerAngles.y:0}";
-		foreach (var figure in new[] { game.Head, game.ShadowMan, game.Cloak, game.Skull, game.Rats, game.Orbs }) {
-			var rest = figure == game.Rats ? game.StartRats : game.OffScenePosition;
-			if (figure.transform.position != rest.transform.position)
+		foreach (var figure in new[] { game.Head, game.ShadowMan, game.Cloak, game.Skull, game.Rats, game.Orbs })
+			if (Scenes.IsOut (game, figure))
 				text += $" {figure.name} {Vector3.Distance (figure.transform.position, view.position):0}";
-		}
 		var material = game.plane.GetComponent<Renderer> ().material;
 		text += ((WebCamTexture)material.mainTexture).isPlaying ? " | camera playing" : " | camera stopped";
 		if (game.plane.transform.localScale.x < 0)

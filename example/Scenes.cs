@@ -1,5 +1,6 @@
 // The engine's part of scene loading: the scenes' objects built in code, and the scripts'
 // inspector fields wired by name.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -60,5 +61,21 @@ public static class Scenes
 	static void Sound (string name, float clipLength)
 	{
 		new GameObject (name).AddComponent<AudioSource> ().clipLength = clipLength;
+	}
+
+	// The meter as the screen shows it: G, Y, R for the green, yellow and red bars, . for clear.
+	public static string Meter (MainGameScript game)
+	{
+		return string.Concat (Enumerable.Range (1, 25).Select (i => {
+			var sprite = GameObject.Find ("Bar" + i).GetComponent<Image> ().sprite;
+			return sprite == null || sprite == game.ClearSprite ? '.' : sprite.name[0];
+		}));
+	}
+
+	// Whether the figure is away from its resting place: StartRats for the rats, else off scene.
+	public static bool IsOut (MainGameScript game, GameObject figure)
+	{
+		var rest = figure == game.Rats ? game.StartRats : game.OffScenePosition;
+		return figure.transform.position != rest.transform.position;
 	}
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -30,11 +29,6 @@ public class GameTests
 
 	static int Level { get { return (int)typeof (MainGameScript).GetField ("detectorLevel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue (Game); } }
 
-	static string Meter ()
-	{
-		return string.Concat (Enumerable.Range (1, 25).Select (i => GameObject.Find ("Bar" + i).GetComponent<Image> ().sprite.name[0]));
-	}
-
 	static float Distance (string figure)
 	{
 		return Vector3.Distance (GameObject.Find (figure).transform.position, Game.MySceneCamera.transform.position);
@@ -48,8 +42,7 @@ public class GameTests
 			return false;
 		if (apparition == "flip")
 			return game.BackPlane.GetComponent<Renderer> ().material.GetTextureScale ("_MainTex").x < 0;
-		var rest = apparition == "Rats" ? game.StartRats : game.OffScenePosition;
-		return GameObject.Find (apparition).transform.position != rest.transform.position;
+		return Scenes.IsOut (game, GameObject.Find (apparition));
 	}
 
 	// Frames run by RunUntil, to time what happens in game time.
@@ -149,9 +142,9 @@ public class GameTests
 			for (int frame = 0; frame < 30; frame++) {
 				Player.RunFrame (FrameTime);
 				Assert.Equal (level, Level);
-				int lit = Meter ().Count (c => c != 'C');
+				int lit = Scenes.Meter (Game).Count (c => c != '.');
 				Assert.InRange (lit, fewest, most);
-				Assert.Equal ("GGGGGGGGGGGGGGYYYYYRRRRRR".Substring (0, lit), Meter ().Substring (0, lit));
+				Assert.Equal ("GGGGGGGGGGGGGGYYYYYRRRRRR".Substring (0, lit), Scenes.Meter (Game).Substring (0, lit));
 			}
 			var played = new[] { ('L', Game.lowClickSound), ('C', Game.clickSound), ('W', Game.warningSound) };
 			Assert.Equal (sounds, string.Concat (played.Where (p => p.Item2.playedAt > since).Select (p => p.Item1)));
