@@ -67,11 +67,10 @@ void Report ()
 		foreach (var figure in new[] { game.Head, game.ShadowMan, game.Cloak, game.Skull, game.Rats, game.Orbs })
 			if (Scenes.IsOut (game, figure))
 				text += $" {figure.name} {Vector3.Distance (figure.transform.position, view.position):0}";
-		var material = game.plane.GetComponent<Renderer> ().material;
-		text += ((WebCamTexture)material.mainTexture).isPlaying ? " | camera playing" : " | camera stopped";
+		text += ((WebCamTexture)game.plane.GetComponent<Renderer> ().material.mainTexture).isPlaying ? " | camera playing" : " | camera stopped";
 		if (game.plane.transform.localScale.x < 0)
 			text += " mirrored";
-		if (material.GetTextureScale ("_MainTex").x < 0)
+		if (Scenes.IsFlipped (game))
 			text += " flipped";
 		text += " |";
 		foreach (var sound in new[] { game.icuSound, game.lowClickSound, game.clickSound, game.warningSound })

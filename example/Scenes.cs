@@ -78,4 +78,10 @@ public static class Scenes
 		var rest = figure == game.Rats ? game.StartRats : game.OffScenePosition;
 		return figure.transform.position != rest.transform.position;
 	}
+
+	// Whether the camera flip has mirrored the picture on the backdrop.
+	public static bool IsFlipped (MainGameScript game)
+	{
+		return game.BackPlane.GetComponent<Renderer> ().material.GetTextureScale ("_MainTex").x < 0;
+	}
 }

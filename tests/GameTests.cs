@@ -41,7 +41,7 @@ public class GameTests
 		if (game == null)
 			return false;
 		if (apparition == "flip")
-			return game.BackPlane.GetComponent<Renderer> ().material.GetTextureScale ("_MainTex").x < 0;
+			return Scenes.IsFlipped (game);
 		return Scenes.IsOut (game, GameObject.Find (apparition));
 	}
 

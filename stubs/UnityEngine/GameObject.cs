@@ -77,9 +77,8 @@ namespace UnityEngine
 			var d = worldPosition - position;
 			if (d == Vector3.zero)
 				return;
-			float rad = 180f / (float)System.Math.PI;
 			float pitch = (float)System.Math.Atan2 (-d.y, System.Math.Sqrt (d.x * d.x + d.z * d.z));
-			eulerAngles = new Vector3 (pitch * rad, (float)System.Math.Atan2 (d.x, d.z) * rad, 0);
+			eulerAngles = new Vector3 (pitch * Quaternion.Deg, (float)System.Math.Atan2 (d.x, d.z) * Quaternion.Deg, 0);
 		}
 	}
 }

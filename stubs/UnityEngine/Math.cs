@@ -57,7 +57,7 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 		public static readonly Quaternion identity = new Quaternion (0, 0, 0, 1);
-		const float Deg = (float)(180 / Math.PI);
+		internal const float Deg = (float)(180 / Math.PI);
 
 		public Quaternion (float x, float y, float z, float w)
 		{
