@@ -15,11 +15,14 @@ public class AdScript : MonoBehaviour {
 	}
 
 	public void ShowAd() {
-		// Only shows when the "video" placement is ready; otherwise nothing is shown, no callback
-		// runs and this scene never loads GameScene.
+		// Only shows when the "video" placement is ready; otherwise GameScene loads straight away,
+		// as when the ad fails.
 		if(Advertisement.IsReady("video")) {
 			var options = new ShowOptions { resultCallback = HandleShowResult};
 			Advertisement.Show("video", options); //there are different ad spots for ads, we currently have one spot for videos
+		}
+		else {
+			SceneManager.LoadScene("GameScene");
 		}
 	}
 

@@ -257,7 +257,7 @@ public class GameTests
 		}
 		Advertisement.ready = false;
 		Player.LoadScene ("AdScene");
-		Run (1);
-		Assert.Equal ("AdScene", Player.sceneName);
+		Player.RunFrame (FrameTime);
+		Assert.Equal ("GameScene", Player.sceneName);
 	}
 }
