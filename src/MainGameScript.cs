@@ -183,11 +183,11 @@ public partial class MainGameScript : MonoBehaviour
         }
 
         // && binds tighter than ||, so the touch clause stands on its own. A touch while
-        // detectorLevel is 5 or 6 clears the head, shadow and cloak blocks in the same frame,
-        // whichever figure is up. It is read once here, because each block resets detectorLevel.
-        // Skull, rats, orbs and the flip are not dismissed by touch.
+        // detectorLevel is 5 or 6 clears the head, shadow or cloak, whichever figure is up. It is
+        // read once here, because each block resets detectorLevel. Skull, rats, orbs and the flip
+        // are not dismissed by touch, and a touch leaves them and the meter as they are.
         bool banishTouch = beingTouched && detectorLevel > 4;
-        if(headTimer > 15 && headsUp && headsReady || banishTouch) {
+        if(headTimer > 15 && headsUp && headsReady || banishTouch && headsUp) {
             headsUp = false;
             headsReady = false;
             ghostUp = false;
@@ -242,7 +242,7 @@ public partial class MainGameScript : MonoBehaviour
 
         // The same precedence applies as for the head. Touch at level 5 or 6 ends the shadow
         // regardless of its timer.
-        if(shadowTimer > 15 && shadowUp && shadowReady || banishTouch) {
+        if(shadowTimer > 15 && shadowUp && shadowReady || banishTouch && shadowUp) {
 
             shadowUp = false;
             shadowReady = false;
@@ -286,7 +286,7 @@ public partial class MainGameScript : MonoBehaviour
         }
 
         // The same precedence applies. Touch at level 5 or 6 dismisses the cloak as well.
-        if(cloakTimer > 15 && cloakUp && cloakReady || banishTouch) {
+        if(cloakTimer > 15 && cloakUp && cloakReady || banishTouch && cloakUp) {
             cloakUp = false;
             cloakReady = false;
             ghostUp = false;

@@ -213,11 +213,14 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ATouchAtLevel5BanishesTheCloak ()
+	public void ATouchAtLevel5BanishesTheCloakButNotTheSkull ()
 	{
 		Assert.True (RunUntil (() => Up ("Cloak"), 3000));
 		Assert.False (UpAfterATouchAt ("Cloak", 150));
 		Assert.Equal (0, Level);
+		Assert.True (RunUntil (() => Up ("Skull"), 3000));
+		Assert.True (UpAfterATouchAt ("Skull", 150));
+		Assert.Equal (5, Level);
 	}
 
 	[Fact]
