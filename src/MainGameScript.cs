@@ -649,7 +649,7 @@ public partial class MainGameScript : MonoBehaviour
                 barStrength = 0;
             }
 
-            if(barStrength == 0) {
+            if(barStrength == 0 || barStrength == 1) {
                 Bar1.GetComponent<Image>().sprite = GreenSprite;
                 Bar2.GetComponent<Image>().sprite = GreenSprite;
             }
@@ -697,7 +697,7 @@ public partial class MainGameScript : MonoBehaviour
                 barStrength = 5;
             }
 
-            if(barStrength == 5) {
+            if(barStrength == 6) {
                 Bar6.GetComponent<Image>().sprite = GreenSprite;
             }
 
@@ -751,6 +751,12 @@ public partial class MainGameScript : MonoBehaviour
             if(barStrength == 10) {
                 Bar9.GetComponent<Image>().sprite = GreenSprite;
                 Bar10.GetComponent<Image>().sprite = GreenSprite;
+            }
+
+            if(barStrength == 11) {
+                Bar9.GetComponent<Image>().sprite = GreenSprite;
+                Bar10.GetComponent<Image>().sprite = GreenSprite;
+                Bar11.GetComponent<Image>().sprite = GreenSprite;
             }
 
             if(barStrength == 12) {
@@ -883,6 +889,12 @@ public partial class MainGameScript : MonoBehaviour
                 Bar17.GetComponent<Image>().sprite = YellowSprite;
             }
 
+            if(barStrength == 18) {
+                Bar16.GetComponent<Image>().sprite = YellowSprite;
+                Bar17.GetComponent<Image>().sprite = YellowSprite;
+                Bar18.GetComponent<Image>().sprite = YellowSprite;
+            }
+
             if(barStrength == 19) {
                 Bar16.GetComponent<Image>().sprite = YellowSprite;
                 Bar17.GetComponent<Image>().sprite = YellowSprite;
@@ -941,6 +953,10 @@ public partial class MainGameScript : MonoBehaviour
 
             if(barStrength < 19) {
                 barStrength = 19;
+            }
+
+            if(barStrength == 19) {
+                Bar19.GetComponent<Image>().sprite = YellowSprite;
             }
 
             if(barStrength == 20) {
